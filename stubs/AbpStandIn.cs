@@ -40,7 +40,6 @@ namespace Volo.Abp.VirtualFileSystem
 
 namespace Volo.Abp.Localization
 {
-    [AttributeUsage(AttributeTargets.Class)]
     public class LocalizationResourceNameAttribute : Attribute
     {
         public string Name { get; }
