@@ -58,10 +58,10 @@ public class GasDomainSharedModuleTests
         var tenantId = Guid.NewGuid();
         var eto = new GasAlarmRecordEto { TenantId = tenantId, DataType = GasDataType.ACETYLENE, AlertValue = 6.5 };
 
-        IMultiTenant back = JsonSerializer.Deserialize<GasAlarmRecordEto>(JsonSerializer.Serialize(eto));
+        var back = JsonSerializer.Deserialize<GasAlarmRecordEto>(JsonSerializer.Serialize(eto));
 
-        Assert.Equal(tenantId, back.TenantId);
-        Assert.Equal(GasDataType.ACETYLENE, ((GasAlarmRecordEto)back).DataType);
-        Assert.Equal(6.5, ((GasAlarmRecordEto)back).AlertValue);
+        Assert.Equal(tenantId, ((IMultiTenant)back).TenantId);
+        Assert.Equal(GasDataType.ACETYLENE, back.DataType);
+        Assert.Equal(6.5, back.AlertValue);
     }
 }
